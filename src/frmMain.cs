@@ -39,16 +39,18 @@ namespace DORDALIA.CSVDataStructureConverter
 
         /// <summary>
         /// Reloads every protocol definition from disk, so mappings and extra fields added for an
-        /// earlier file are dropped. cfg is set again by CbProtocol_SelectedValueChanged when
-        /// LoadConfig rebinds the dropdown.
+        /// earlier file are dropped. The protocol chosen before stays chosen: cfg is set again by
+        /// CbProtocol_SelectedValueChanged when its entry is selected in the rebound dropdown.
         /// </summary>
         public void ResetData()
         {
+            int chosen = cbProtocol.SelectedIndex;
             cfg = null;
             inputFile = null;
             FDataFile = "";
             txtFileName.Text = "";
             LoadConfig();
+            if (chosen < cbProtocol.Items.Count) cbProtocol.SelectedIndex = chosen;
         }
 
         /// <summary>
@@ -437,10 +439,11 @@ namespace DORDALIA.CSVDataStructureConverter
                     while (!parser.EndOfData)
                     {
                         //Process row
+                        // LineNumber points at the line about to be read, so the first data row
+                        // gives 2. It is taken before reading because it is -1 after the last line.
+                        long lineNumber = parser.LineNumber;
                         string[] fields = parser.ReadFields();
-                        // LineNumber points at the next line, so minus one is the line just read.
-                        // The first data row gives 2.
-                        sb.AppendLine(protocol.GetConvertedRow(inFile.Fields, fields, parser.LineNumber - 1, includeExtra));
+                        sb.AppendLine(protocol.GetConvertedRow(inFile.Fields, fields, lineNumber, includeExtra));
                     }
                     parser.Close();
                     parser.Dispose();
@@ -526,8 +529,25 @@ namespace DORDALIA.CSVDataStructureConverter
             }
         }
 
+        /// <summary>
+        /// Lists in frmResults the mandatory fields that the last export found empty, with their
+        /// line numbers; shows nothing when there are none.
+        /// </summary>
         public void ValidateOutput()
         {
+            ValidationResults results = new ValidationResults();
+            foreach (ValidationError ve in cfg.Errors)
+            {
+                ValidationRecord record = results.GetRecordByColumnName(ve.VariableName);
+                if (record == null)
+                {
+                    record = new ValidationRecord(ve.VariableName) { ErrorType = "Mandatory value missing" };
+                    results.Errors.Add(record);
+                }
+                record.Message = (record.NOccurs == 0 ? "Empty at line(s) " : record.Message + ", ") + string.Join(", ", ve.Rows);
+                record.NOccurs += ve.Rows.Count;
+            }
+            if (results.Errors.Count > 0) new frmResults(results.Errors).Show(this);
         }
         #endregion
 

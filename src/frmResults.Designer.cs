@@ -35,6 +35,7 @@ namespace DORDALIA.CSVDataStructureConverter
             // 
             // gridResults
             // 
+            this.gridResults.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.gridResults.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridResults.Location = new System.Drawing.Point(12, 89);
             this.gridResults.Name = "gridResults";
@@ -52,6 +53,7 @@ namespace DORDALIA.CSVDataStructureConverter
             this.btnClose.TabIndex = 1;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // frmResults
             // 

@@ -1,3 +1,6 @@
+using DORDALIA.CSVDataStructureConverter.Classes;
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace DORDALIA.CSVDataStructureConverter
@@ -10,6 +13,19 @@ namespace DORDALIA.CSVDataStructureConverter
         public frmResults()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Lists the given validation records in the results grid.
+        /// </summary>
+        public frmResults(List<ValidationRecord> records) : this()
+        {
+            gridResults.DataSource = records;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }

@@ -58,13 +58,11 @@ namespace DORDALIA.CSVDataStructureConverter.Classes
 					v.UnknownValue = dt [ "UnknownValue" ].StringValue;
 				}
 				this.Fields.Add ( v );
-				// Header keeps configuration order while Fields is sorted below, so the two can
-				// differ if positions are out of order.
-				this.Header.Add ( v.Name );
 			}
 
-			//Sort fields by position
+			//Sort fields by position; the header follows that order, as every row does
 			this.Fields.Sort ( ( x , y ) => x.Position.CompareTo ( y.Position ) );
+			this.Header.AddRange ( this.Fields.Select ( f => f.Name ) );
 		}
 
 		public override string ToString ()
