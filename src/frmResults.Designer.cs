@@ -35,7 +35,7 @@ namespace DORDALIA.CSVDataStructureConverter
             // 
             // gridResults
             // 
-            this.gridResults.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.gridResults.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gridResults.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridResults.Location = new System.Drawing.Point(12, 89);
             this.gridResults.Name = "gridResults";
