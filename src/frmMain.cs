@@ -31,6 +31,7 @@ namespace DORDALIA.CSVDataStructureConverter
         private List<ProtocolConfig> CfgList = null;
         private ProtocolConfig cfg = null;
         private InputIncidenceFile inputFile = null;
+        private Font FBoldFont;
 
         #endregion
 
@@ -237,6 +238,8 @@ namespace DORDALIA.CSVDataStructureConverter
             // normal header text. Example: 29 becomes 58, two halves of 29.
             gridProtocol.ColumnHeadersHeight = gridProtocol.ColumnHeadersHeight * 2;
             gridProtocol.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomCenter;
+            // One bold font for the header captions and the unmapped rows, rather than one per paint.
+            FBoldFont = new Font(gridProtocol.Font, FontStyle.Bold);
             gridProtocol.CellPainting += GridProtocol_CellPainting;
             gridProtocol.Paint += GridProtocol_Paint;
             gridProtocol.Scroll += GridProtocol_Scroll;
@@ -293,7 +296,9 @@ namespace DORDALIA.CSVDataStructureConverter
                 StringFormat centerFormat = new StringFormat();
                 centerFormat.Alignment = StringAlignment.Center;
                 centerFormat.LineAlignment = StringAlignment.Center;
-                Font font = new Font(gridProtocol.Font, FontStyle.Bold);
+                Font font = FBoldFont;
+                SolidBrush backBrush = new SolidBrush(gridProtocol.ColumnHeadersDefaultCellStyle.BackColor);
+                SolidBrush foreBrush = new SolidBrush(gridProtocol.ColumnHeadersDefaultCellStyle.ForeColor);
                 // Row -1 is the header cell. Clipping gives the visible part only, so the caption
                 // follows scrolling.
                 Rectangle rtHeader = this.gridProtocol.GetCellDisplayRectangle(gridProtocol.Columns["Position"].Index, -1, true);
@@ -306,8 +311,8 @@ namespace DORDALIA.CSVDataStructureConverter
                 // Draw across 3 columns
                 rtHeader.Width = rtHeader.Width + rtHeader2.Width + rtHeader3.Width - 2;
                 rtHeader.Height = rtHeader.Height / 2 - 2;
-                e.Graphics.FillRectangle(new SolidBrush(gridProtocol.ColumnHeadersDefaultCellStyle.BackColor), rtHeader);
-                e.Graphics.DrawString("Required protocol fields", font, new SolidBrush(gridProtocol.ColumnHeadersDefaultCellStyle.ForeColor), rtHeader, centerFormat);
+                e.Graphics.FillRectangle(backBrush, rtHeader);
+                e.Graphics.DrawString("Required protocol fields", font, foreBrush, rtHeader, centerFormat);
 
                 // Draw correctly the second part of the custom column header
                 Rectangle rtHeader4 = this.gridProtocol.GetCellDisplayRectangle(gridProtocol.Columns["ExtraMappedColumn"].Index, -1, true);
@@ -317,8 +322,11 @@ namespace DORDALIA.CSVDataStructureConverter
                 // Draw across 2 columns
                 rtHeader.Width = rtHeader.Width + rtHeader4.Width - 2;
                 rtHeader.Height = rtHeader.Height / 2 - 2;
-                e.Graphics.FillRectangle(new SolidBrush(gridProtocol.ColumnHeadersDefaultCellStyle.BackColor), rtHeader);
-                e.Graphics.DrawString("Available fields", font, new SolidBrush(gridProtocol.ColumnHeadersDefaultCellStyle.ForeColor), rtHeader, centerFormat);
+                e.Graphics.FillRectangle(backBrush, rtHeader);
+                e.Graphics.DrawString("Available fields", font, foreBrush, rtHeader, centerFormat);
+                centerFormat.Dispose();
+                backBrush.Dispose();
+                foreBrush.Dispose();
             }
         }
 
@@ -360,13 +368,13 @@ namespace DORDALIA.CSVDataStructureConverter
                 {
                     // Set colors for mandatory fields missed
                     cellPos.Style.BackColor = Color.Red;
-                    cellPos.Style.Font = new Font(gridProtocol.Font, FontStyle.Bold);
+                    cellPos.Style.Font = FBoldFont;
                     cellPos.Style.ForeColor = Color.White;
                     cellName.Style.BackColor = Color.Red;
-                    cellName.Style.Font = new Font(gridProtocol.Font, FontStyle.Bold);
+                    cellName.Style.Font = FBoldFont;
                     cellName.Style.ForeColor = Color.White;
                     cellLabel.Style.BackColor = Color.Red;
-                    cellLabel.Style.Font = new Font(gridProtocol.Font, FontStyle.Bold);
+                    cellLabel.Style.Font = FBoldFont;
                     cellLabel.Style.ForeColor = Color.White;
                 }
                 else
@@ -506,7 +514,6 @@ namespace DORDALIA.CSVDataStructureConverter
                 {
                     if (MessageBox.Show("There are additional fields in the input file not used in the final output. Do you want to create an additional file including these fields?", "Additional fields", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        gridProtocol.Columns["MappedColumn"].ReadOnly = true;
                         // Revealing the column makes extra rows editable and highlightable in
                         // gridProtocol_CellFormatting.
                         gridProtocol.Columns["ExtraMappedColumn"].Visible = true;
@@ -522,6 +529,8 @@ namespace DORDALIA.CSVDataStructureConverter
                             });
                         }
                         BindProtocolConfig();
+                        // Locked after the rebind, which makes MappedColumn editable again.
+                        gridProtocol.Columns["MappedColumn"].ReadOnly = true;
                         // Scrolls to the bottom, where the new extra fields were added.
                         gridProtocol.FirstDisplayedScrollingRowIndex = gridProtocol.RowCount - 1;
                     }

@@ -110,6 +110,7 @@ namespace CSVDataStructureConverter.Tests
             using (var program = RunningProgram.WithFile(RunningProgram.TempFile(Input)))
             {
                 Export(program, "Yes");
+                Assert.True(program.Run(m => RunningProgram.Find<DataGridView>(m, "gridProtocol").Columns["MappedColumn"].ReadOnly));
                 program.Run(m => RunningProgram.Find<DataGridView>(m, "gridProtocol").Rows.Cast<DataGridViewRow>()
                     .Single(r => r.Cells["Name"].Value.Equals("HOSPITAL")).Cells["ExtraMappedColumn"].Value = "<< include >>");
                 string[] lines = File.ReadAllLines(Export(program, null));

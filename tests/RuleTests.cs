@@ -29,6 +29,9 @@ namespace CSVDataStructureConverter.Tests
             Assert.Equal("P1;;1950-01-02;;C50;8500;H1", protocol.GetConvertedRow(header, row, 9, true));
             Assert.Equal("PAT;Sex;BirthDate;IncidenceDate;Topo;Morpho;HOSPITAL", protocol.GetHeaderText(true));
             Assert.Equal(new[] { "Sex 4,9", "IncidenceDate 4,9" }, protocol.Errors.Select(e => e.VariableName + " " + string.Join(",", e.Rows)));
+            Assert.Equal(new[] { true, false }, new[] { "WARD", "GENDER" }.Select(protocol.ContainsMappedField));
+            protocol.Fields.Single(v => v.Name == "BirthDate").MappedColumn = "";
+            Assert.Equal("P1;;;;C50;8500", protocol.GetConvertedRow(header, row, 5));
         }
 
         [Fact]

@@ -110,7 +110,7 @@ namespace DORDALIA.CSVDataStructureConverter.Classes
 				nf = "";
 
 				//Check if column is mapped
-				if ( !pv.IsExtra && pv.MappedColumn.Equals ( "<< leave blank >>" ) ) {
+				if ( !pv.IsExtra && ( string.IsNullOrWhiteSpace ( pv.MappedColumn ) || pv.MappedColumn.Equals ( "<< leave blank >>" ) ) ) {
 					nr.Add ( nf );
 				} else if ( !pv.IsExtra && !string.IsNullOrWhiteSpace ( pv.MappedColumn ) ) {
 					//Gets the value
@@ -138,10 +138,9 @@ namespace DORDALIA.CSVDataStructureConverter.Classes
 		{
 			bool res = false;
 			foreach ( var pv in this.Fields ) {
-				// Any extra field with a non-empty ExtraMappedColumn makes this true whatever
-				// fieldName is.
+				// An extra field counts as mapped once its ExtraMappedColumn is chosen.
 				if ( !pv.IsExtra ) res = res || pv.MappedColumn.Equals ( fieldName );
-				else res = res || !string.IsNullOrEmpty ( pv.ExtraMappedColumn );
+				else res = res || ( pv.MappedColumn.Equals ( fieldName ) && !string.IsNullOrEmpty ( pv.ExtraMappedColumn ) );
 			}
 			return res;
 		}
