@@ -296,7 +296,6 @@ namespace DORDALIA.CSVDataStructureConverter
                 StringFormat centerFormat = new StringFormat();
                 centerFormat.Alignment = StringAlignment.Center;
                 centerFormat.LineAlignment = StringAlignment.Center;
-                Font font = FBoldFont;
                 SolidBrush backBrush = new SolidBrush(gridProtocol.ColumnHeadersDefaultCellStyle.BackColor);
                 SolidBrush foreBrush = new SolidBrush(gridProtocol.ColumnHeadersDefaultCellStyle.ForeColor);
                 // Row -1 is the header cell. Clipping gives the visible part only, so the caption
@@ -312,7 +311,7 @@ namespace DORDALIA.CSVDataStructureConverter
                 rtHeader.Width = rtHeader.Width + rtHeader2.Width + rtHeader3.Width - 2;
                 rtHeader.Height = rtHeader.Height / 2 - 2;
                 e.Graphics.FillRectangle(backBrush, rtHeader);
-                e.Graphics.DrawString("Required protocol fields", font, foreBrush, rtHeader, centerFormat);
+                e.Graphics.DrawString("Required protocol fields", FBoldFont, foreBrush, rtHeader, centerFormat);
 
                 // Draw correctly the second part of the custom column header
                 Rectangle rtHeader4 = this.gridProtocol.GetCellDisplayRectangle(gridProtocol.Columns["ExtraMappedColumn"].Index, -1, true);
@@ -323,7 +322,7 @@ namespace DORDALIA.CSVDataStructureConverter
                 rtHeader.Width = rtHeader.Width + rtHeader4.Width - 2;
                 rtHeader.Height = rtHeader.Height / 2 - 2;
                 e.Graphics.FillRectangle(backBrush, rtHeader);
-                e.Graphics.DrawString("Available fields", font, foreBrush, rtHeader, centerFormat);
+                e.Graphics.DrawString("Available fields", FBoldFont, foreBrush, rtHeader, centerFormat);
                 centerFormat.Dispose();
                 backBrush.Dispose();
                 foreBrush.Dispose();

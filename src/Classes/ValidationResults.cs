@@ -19,10 +19,7 @@ namespace DORDALIA.CSVDataStructureConverter.Classes
 		{
 			// Throws if a stored record has a null ColumnName; returns null when no record
 			// matches.
-			var dr = this.Errors.Find ( e => e.ColumnName.Equals ( colName ) );
-			if ( dr != null ) return dr;
-
-			return null;
+			return this.Errors.Find ( e => e.ColumnName.Equals ( colName ) );
 		}
 	}
 }
