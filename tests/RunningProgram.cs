@@ -125,6 +125,9 @@ namespace CSVDataStructureConverter.Tests
 
         public void Dispose()
         {
+            // Asked once the last click has returned: handled inside a dialog's loop, the exit
+            // would end that loop alone and leave the program running.
+            WaitFor(() => clicking ? null : main);
             main.BeginInvoke(new Action(() => Application.Exit()));
             thread.Join(10000);
         }
